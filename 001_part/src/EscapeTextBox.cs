@@ -1,0 +1,40 @@
+using System;
+using System.Windows.Forms;
+using System.ComponentModel;
+
+
+#region EscapeTextBox
+/// <summary>
+/// Textbox for editing values from MS Windows Forms ToolStrip 
+/// </summary>
+/// <remarks>
+/// implements events:
+/// <list type="OnEscape"> is fired when the Escape key is detected</list>
+/// </remarks>
+
+[System.ComponentModel.ToolboxItem(true), DesignTimeVisible(true)]
+sealed partial class EscapeTextBox : ToolStripTextBox
+{
+    #region public events
+    /// <summary>
+    /// EventHandler for OnEscape
+    /// </summary>
+    EventHandler _OnEscape;
+    #endregion
+
+    #region public methods
+
+    protected override bool ProcessDialogKey(Keys keyData)
+    {
+        Keys pressedKey = keyData;
+        // Returning true consumes Escape, so the owning form or ToolStrip never gets it, for
+        // example as a cancel key.
+        if ( pressedKey == Keys.Escape) { OnEscape(); return true; }
+        // Every other key keeps the default dialog-key handling.
+        return base.ProcessDialogKey(keyData);
+    }
+
+    #endregion
+}
+
+#endregion

@@ -1,0 +1,120 @@
+using System;
+using System.Collections.Generic;
+using System.Diagnostics;
+using System.Windows.Forms;
+
+/// <summary>
+/// Runs the external sending tool once per file, one after another, and records each file as an
+/// output.
+/// </summary>
+internal sealed class ToolRunner
+{
+    private AppSettings app;
+    private List<string> ErrorFiles;
+    private List<string> ReportFiles;
+    private ProgressForm splash;
+
+
+    public AppSettings GetSettings()
+    {
+        return this.app;
+    }
+
+    public void SetSettings(AppSettings value)
+    {
+        this.app = value;
+    }
+
+    public List<string> GetFiles()
+    {
+        return this.ErrorFiles;
+    }
+
+    public void SetFiles(List<string> value)
+    {
+        this.ErrorFiles = value;
+    }
+
+    public List<string> GetOutputs()
+    {
+        return this.ReportFiles;
+    }
+
+    public void SetOutputs(List<string> value)
+    {
+        this.ReportFiles = value;
+    }
+
+    public ProgressForm GetProgress()
+    {
+        return this.splash;
+    }
+
+    public void SetProgress(ProgressForm value)
+    {
+        this.splash = value;
+    }
+
+    /// <summary>
+    /// door alle bestanden wordt middels een loop gegaan. 
+    /// </summary>
+    public bool RunTools()
+    {
+        bool bReturn = false;
+
+        // In mode 2, if the control file fails the freshness check with limit 20, the file list is
+        // emptied so nothing runs and the call still returns true.
+        if ( this.GetSettings().xz() == 2 )
+        {
+            if ( !FileFreshness.pd(this.GetSettings().pb(), AppPaths.ax.uq(Environment.GetFolderPath(Environment.SpecialFolder.CommonApplicationData)) + StringResources.CONTROLEBESTAND, 20))
+            {
+                this.GetFiles().Clear();
+            }
+        }
+
+        string strExeFile;
+
+        int iTeller = 1;
+
+        Process _process;
+        ProcessStartInfo _pstartinfo;
+
+        foreach (string str in this.GetFiles())
+        {
+            this.GetProgress().Text = string.Format(StringResources.PROGRESS_PROCES, iTeller.ToString(), this.GetFiles().Count.ToString());
+
+            Application.DoEvents();
+
+            strExeFile = string.Format(@"{0}", str);
+
+            // Recorded before the tool starts, so a file whose run failed still appears in both
+            // output lists.
+            this.GetOutputs().Add(strExeFile);
+
+            this.GetSettings().ya().Add(strExeFile);
+
+            _pstartinfo = new ProcessStartInfo();
+            _pstartinfo.FileName = GetSettings().xx().st() + @"\VerstuurProviderGereedschap.exe";
+            _pstartinfo.Arguments = string.Format(@"""{0}"" ""{1}"" ""{2}"" ""{3}"" ""{4}""", strExeFile, GetSettings().xx().sw(), GetSettings().xx().sx(), GetSettings().xx().sq(), str);
+            try
+            {
+                _process = Process.Start(_pstartinfo);
+                // The call blocks the UI thread until each tool exits; DoEvents above only lets
+                // the progress text repaint between runs.
+                _process.WaitForInputIdle();
+                _process.WaitForExit();
+            }
+            catch (Exception e)
+            {
+                GetSettings().ow(string.Format(StringResources.ERROR_EXERUN, _pstartinfo.FileName, Environment.NewLine + Environment.NewLine + e.Message));
+                // The first launch failure stops the loop; the remaining files are not run.
+                return bReturn;
+            }
+            iTeller++;
+        }
+
+        bReturn = true;
+
+        return bReturn;
+    }
+}
