@@ -17,6 +17,54 @@ sealed partial class ColumnSelectionForm : Form
     }
     #endregion
 
+    #region private methods
+    /// <summary>
+    /// Lists the columns of the grid, checked when visible, and keeps the form no taller than
+    /// aMaxHeight
+    /// </summary>
+    private void InitMe(int aMaxHeight)
+    {
+        _MaxHeight = aMaxHeight;
+        MaximumSize = new System.Drawing.Size(0, _MaxHeight);
+        _ColumnChecker.DisplayMember = "Caption";
+        foreach (DataGridViewColumn column in _LCGrid.dgwMain.Columns)
+        {
+            ColumnCheckObject item = new ColumnCheckObject();
+            item.Name = column.Name;
+            item.Caption = column.HeaderText;
+            item.Index = column.Index;
+            _ColumnChecker.Items.Add(item, column.Visible);
+        }
+    }
+
+    /// <summary>
+    /// Shows or hides the column at once when it is checked or unchecked
+    /// </summary>
+    private void _ColumnChecker_ItemCheck(object sender, ItemCheckEventArgs e)
+    {
+        ColumnCheckObject item = (ColumnCheckObject)_ColumnChecker.Items[e.Index];
+        _LCGrid.dgwMain.Columns[item.Index].Visible = e.NewValue == CheckState.Checked;
+    }
+
+    /// <summary>
+    /// Checks every column
+    /// </summary>
+    private void _ShowAll_Click(object sender, EventArgs e)
+    {
+        for (int i = 0; i < _ColumnChecker.Items.Count; i++)
+            _ColumnChecker.SetItemChecked(i, true);
+    }
+
+    /// <summary>
+    /// Turns every check over
+    /// </summary>
+    private void _Reverse_Click(object sender, EventArgs e)
+    {
+        for (int i = 0; i < _ColumnChecker.Items.Count; i++)
+            _ColumnChecker.SetItemChecked(i, !_ColumnChecker.GetItemChecked(i));
+    }
+    #endregion
+
     #region dispose
     /// <summary>
     /// Dispose

@@ -20,6 +20,15 @@ sealed partial class EscapeTextBox : ToolStripTextBox
     /// EventHandler for OnEscape
     /// </summary>
     EventHandler _OnEscape;
+
+    /// <summary>
+    /// Raised when the Escape key is detected
+    /// </summary>
+    public event EventHandler Escape
+    {
+        add { _OnEscape += value; }
+        remove { _OnEscape -= value; }
+    }
     #endregion
 
     #region public methods
@@ -32,6 +41,15 @@ sealed partial class EscapeTextBox : ToolStripTextBox
         if ( pressedKey == Keys.Escape) { OnEscape(); return true; }
         // Every other key keeps the default dialog-key handling.
         return base.ProcessDialogKey(keyData);
+    }
+
+    /// <summary>
+    /// Raises <see cref="Escape"/>
+    /// </summary>
+    private void OnEscape()
+    {
+        if (_OnEscape != null)
+            _OnEscape(this, EventArgs.Empty);
     }
 
     #endregion

@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Diagnostics;
 using System.Windows.Forms;
+using syvodex;
 
 /// <summary>
 /// Runs the external sending tool once per file, one after another, and records each file as an
@@ -12,7 +13,7 @@ internal sealed class ToolRunner
     private AppSettings app;
     private List<string> ErrorFiles;
     private List<string> ReportFiles;
-    private ProgressForm splash;
+    private SendProgressForm splash;
 
 
     public AppSettings GetSettings()
@@ -45,12 +46,12 @@ internal sealed class ToolRunner
         this.ReportFiles = value;
     }
 
-    public ProgressForm GetProgress()
+    public SendProgressForm GetProgress()
     {
         return this.splash;
     }
 
-    public void SetProgress(ProgressForm value)
+    public void SetProgress(SendProgressForm value)
     {
         this.splash = value;
     }
@@ -81,7 +82,7 @@ internal sealed class ToolRunner
 
         foreach (string str in this.GetFiles())
         {
-            this.GetProgress().Text = string.Format(StringResources.PROGRESS_PROCES, iTeller.ToString(), this.GetFiles().Count.ToString());
+            this.GetProgress().Message = string.Format(StringResources.PROGRESS_PROCES, iTeller.ToString(), this.GetFiles().Count.ToString());
 
             Application.DoEvents();
 

@@ -194,14 +194,13 @@ namespace syvodex
                     PenOv = ConvertirMarca(ColumnLookup.GetString(zTablaEmpleados, "EMPC_PENOV"));
                     Dobla = ConvertirMarca(ColumnLookup.GetString(zTablaRelevos, "EMPC_DOBLA"));
 
+                    Found = true;
                     zRetorno = true;
                 }
                 else
                 {
                     //NO encontró el empleado
-                    Found = true;
-                    // Found is set to true only on this not-found branch. A successful load leaves
-                    // it false.
+                    // Found stays false on this not-found branch; only a successful load sets it.
                     ReportarError("No existe el empleado con esa identificación.");
                 }
 
@@ -293,7 +292,7 @@ namespace syvodex
         /// 22 = 87, which is 'W'. The output has the same length as the input, and null or empty
         /// input gives an empty string.
         /// </summary>
-        private string EncriptarCodigo(string pCodigo)
+        internal static string EncriptarCodigo(string pCodigo)
         {
             string zRetorno = string.Empty;
             if (string.IsNullOrEmpty(pCodigo)) return zRetorno;

@@ -1,4 +1,4 @@
-using lcdgv;
+using talterix;
 
 namespace syvodex
 {

@@ -1,0 +1,17 @@
+using System.IO;
+
+/// <summary>
+/// The program's folders.
+/// </summary>
+internal sealed class AppPaths
+{
+    public static readonly AppPaths ax = new AppPaths();
+
+    /// <summary>
+    /// The program's own folder inside the given one, ending in a separator.
+    /// </summary>
+    public string uq(string folder)
+    {
+        return Path.Combine(folder, "syvodex") + Path.DirectorySeparatorChar;
+    }
+}

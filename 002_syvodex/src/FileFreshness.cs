@@ -1,0 +1,13 @@
+using System;
+using System.IO;
+
+internal static class FileFreshness
+{
+    /// <summary>
+    /// True when the file exists and was written at most the given minutes before the moment.
+    /// </summary>
+    public static bool pd(DateTime moment, string path, int minutes)
+    {
+        return File.Exists(path) && moment - File.GetLastWriteTime(path) <= TimeSpan.FromMinutes(minutes);
+    }
+}

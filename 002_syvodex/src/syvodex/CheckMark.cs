@@ -1,0 +1,12 @@
+namespace syvodex
+{
+    /// <summary>
+    /// The state of an employee's mark: not set, set, or set in part.
+    /// </summary>
+    enum CheckMark
+    {
+        Unchecked,
+        Checked,
+        Partial
+    }
+}
