@@ -44,9 +44,10 @@ sealed partial class EscapeTextBox : ToolStripTextBox
     }
 
     /// <summary>
-    /// Raises <see cref="Escape"/>
+    /// Raises <see cref="Escape"/>; public, since Mono hands the dialog keys of a hosted text box to
+    /// its parents only, and <see cref="talterix.LCGrid"/> passes Escape on from there
     /// </summary>
-    private void OnEscape()
+    public void OnEscape()
     {
         if (_OnEscape != null)
             _OnEscape(this, EventArgs.Empty);

@@ -76,6 +76,8 @@ namespace talterix
             // _SearchBox
             // 
             _SearchBox.Name = "_SearchBox";
+            // Mono sizes a hosted text box by its text; the minimum keeps the search box wide.
+            _SearchBox.TextBox.MinimumSize = new System.Drawing.Size(100, 0);
             _SearchBox.Escape += new System.EventHandler(_SearchBox_Escape);
             _SearchBox.TextChanged += new System.EventHandler(_SearchBox_TextChanged);
             // 

@@ -98,6 +98,21 @@ namespace talterix
         }
         #endregion
 
+        #region protected methods
+        /// <summary>
+        /// Escape in the search box is handed to it before the form sees the key
+        /// </summary>
+        protected override bool ProcessCmdKey(ref Message msg, Keys keyData)
+        {
+            if (keyData == Keys.Escape && _SearchBox.Focused)
+            {
+                _SearchBox.OnEscape();
+                return true;
+            }
+            return base.ProcessCmdKey(ref msg, keyData);
+        }
+        #endregion
+
         #region private methods
         /// <summary>
         /// The column of the current cell, or the first visible column before there is one
