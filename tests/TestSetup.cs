@@ -50,7 +50,16 @@ internal static class TestSetup
             if (form == null)
                 return;
             Application.Idle -= idle;
-            action(form);
+            try
+            {
+                action(form);
+            }
+            catch (Exception failure)
+            {
+                // Closed, so that the test goes on and fails on what the action did not do.
+                Console.Error.WriteLine(failure);
+                form.Close();
+            }
         };
         Application.Idle += idle;
     }

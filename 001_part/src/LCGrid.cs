@@ -1,5 +1,6 @@
 using System;
 using System.Drawing;
+using System.Linq;
 using System.Text;
 using System.Windows.Forms;
 
@@ -121,7 +122,7 @@ namespace talterix
         {
             if (dgwMain.CurrentCell != null)
                 return dgwMain.Columns[dgwMain.CurrentCell.ColumnIndex];
-            return dgwMain.Columns.GetFirstColumn(DataGridViewElementStates.Visible);
+            return dgwMain.Columns.Cast<DataGridViewColumn>().Where(c => c.Visible).OrderBy(c => c.DisplayIndex).FirstOrDefault();
         }
 
         /// <summary>
