@@ -79,14 +79,14 @@ namespace talterix
             // Mono sizes a hosted text box by its text; the minimum keeps the search box wide.
             _SearchBox.TextBox.MinimumSize = new System.Drawing.Size(100, 0);
             _SearchBox.Escape += new System.EventHandler(_SearchBox_Escape);
-            _SearchBox.TextChanged += new System.EventHandler(_SearchBox_TextChanged);
+            _SearchBox.TextChanged += new System.EventHandler(_Search_Changed);
             // 
             // _FullTextButton
             // 
             _FullTextButton.CheckOnClick = true;
             _FullTextButton.Name = "_FullTextButton";
             _FullTextButton.Text = "Full text";
-            _FullTextButton.CheckedChanged += new System.EventHandler(_SearchBox_TextChanged);
+            _FullTextButton.CheckedChanged += new System.EventHandler(_Search_Changed);
             // 
             // _ColumnsButton
             // 

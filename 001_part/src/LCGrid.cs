@@ -168,7 +168,7 @@ namespace talterix
                 ScrollDataChanged(this, EventArgs.Empty);
         }
 
-        private void _SearchBox_TextChanged(object sender, EventArgs e)
+        private void _Search_Changed(object sender, EventArgs e)
         {
             Search();
         }
