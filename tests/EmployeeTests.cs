@@ -8,12 +8,10 @@ using Xunit;
 
 public class EmployeeTests
 {
-    private static readonly string DataFolder = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "data");
-
     [Fact]
     public void An_employee_in_both_tables_is_found_with_its_marks()
     {
-        EmployeeData employee = new EmployeeData(DataFolder, "1-0234-0567", 0);
+        EmployeeData employee = new EmployeeData(TestSetup.DataFolder, "1-0234-0567", 0);
 
         Assert.True(employee.TryLoad());
 
@@ -32,12 +30,12 @@ public class EmployeeTests
     [Fact]
     public void A_missing_employee_an_empty_table_and_a_missing_table_each_say_so()
     {
-        EmployeeData missing = new EmployeeData(DataFolder, "9-9999-9990", 0);
+        EmployeeData missing = new EmployeeData(TestSetup.DataFolder, "9-9999-9990", 0);
         Assert.False(missing.TryLoad());
         Assert.False(missing.Found);
         Assert.Equal("No existe el empleado con esa identificación.", missing.Title);
 
-        EmployeeData empty = new EmployeeData(Path.Combine(DataFolder, "empty"), "1-0234-0567", 0);
+        EmployeeData empty = new EmployeeData(Path.Combine(TestSetup.DataFolder, "empty"), "1-0234-0567", 0);
         Assert.True(empty.TryLoad());
         Assert.Equal("No hay empleados registrados.", empty.Label);
         Assert.Equal(CheckMark.Checked, empty.Inssp);
@@ -52,7 +50,7 @@ public class EmployeeTests
     [Fact]
     public void The_employee_chosen_with_OK_is_handed_to_the_search()
     {
-        EmployeeSearch search = new EmployeeSearch(DataFolder);
+        EmployeeSearch search = new EmployeeSearch(TestSetup.DataFolder);
         DialogResult result;
         using (EmployeeSelector selector = new EmployeeSelector())
         {

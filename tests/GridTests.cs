@@ -16,7 +16,7 @@ public class GridTests
     {
         using (EmployeeSelector selector = new EmployeeSelector())
         {
-            selector.SelectedRecord = new EmployeeSearch(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "data"));
+            selector.SelectedRecord = new EmployeeSearch(TestSetup.DataFolder);
             TestSetup.WhenShown<EmployeeSelector>(form =>
             {
                 action(TestSetup.Find<LCGrid>(form).Single());

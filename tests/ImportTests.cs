@@ -13,7 +13,7 @@ public class ImportTests
         importer.SetSettings(app);
         importer.SetDataTable(Program.CreateImportTable());
         importer.SetOptions(new ImportOptions(TestSetup.Settings()));
-        Assert.Equal(expected, importer.Import(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "data", "voorbeeld.xlsx")));
+        Assert.Equal(expected, importer.Import(Path.Combine(TestSetup.DataFolder, "voorbeeld.xlsx")));
         return importer.GetDataTable();
     }
 

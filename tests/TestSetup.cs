@@ -26,6 +26,11 @@ internal sealed class TestApp : AppSettings
 internal static class TestSetup
 {
     /// <summary>
+    /// The sample data that the build copies next to the program.
+    /// </summary>
+    public static readonly string DataFolder = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "data");
+
+    /// <summary>
     /// The program's shipped settings, with a data file of the test's own.
     /// </summary>
     public static NameValueCollection Settings()
