@@ -81,7 +81,7 @@ internal sealed partial class AboutForm : Form
 
             try
             {
-                Process.Start(Info);
+                using (Process.Start(Info)) { }
             }
             catch (Exception e)
             {

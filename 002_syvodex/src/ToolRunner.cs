@@ -99,11 +99,13 @@ internal sealed class ToolRunner
             _pstartinfo.Arguments = string.Format(@"""{0}"" ""{1}"" ""{2}"" ""{3}"" ""{4}""", strExeFile, GetSettings().xx().sw(), GetSettings().xx().sx(), GetSettings().xx().sq(), str);
             try
             {
-                _process = Process.Start(_pstartinfo);
-                // The call blocks the UI thread until each tool exits; DoEvents above only lets
-                // the progress text repaint between runs.
-                _process.WaitForInputIdle();
-                _process.WaitForExit();
+                using (_process = Process.Start(_pstartinfo))
+                {
+                    // The call blocks the UI thread until each tool exits; DoEvents above only lets
+                    // the progress text repaint between runs.
+                    _process.WaitForInputIdle();
+                    _process.WaitForExit();
+                }
             }
             catch (Exception e)
             {

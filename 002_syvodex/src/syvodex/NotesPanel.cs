@@ -42,7 +42,8 @@ namespace syvodex
             Graphics zGrafico = e.Graphics;
             Rectangle zRect = new System.Drawing.Rectangle(0, 0,
                 this.Width - 1, this.Height - 1);
-            zGrafico.DrawRectangle(new Pen(BorderColor), zRect);
+            using (Pen zPen = new Pen(BorderColor))
+                zGrafico.DrawRectangle(zPen, zRect);
         }
         #endregion
     }
