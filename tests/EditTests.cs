@@ -41,7 +41,7 @@ public class EditTests
         Assert.True(EditAantal(store, first, "Opslaan"));
 
         DataTable saved = Program.CreateImportTable();
-        saved.ReadXml(store.GetSettings().ox());
+        saved.ReadXml(store.GetSettings().DataFile());
         Assert.Equal("9", saved.Select("EXTERN = '101'").Single()["Aantal"]);
         Assert.Equal("6", saved.Select("EXTERN = '202'").Single()["Aantal"]);
     }
@@ -50,10 +50,10 @@ public class EditTests
     public void A_cancelled_edit_writes_nothing()
     {
         DataStore store = StoreWithTwoRows();
-        string before = File.ReadAllText(store.GetSettings().ox());
+        string before = File.ReadAllText(store.GetSettings().DataFile());
 
         Assert.False(EditAantal(store, first, "Annuleren"));
 
-        Assert.Equal(before, File.ReadAllText(store.GetSettings().ox()));
+        Assert.Equal(before, File.ReadAllText(store.GetSettings().DataFile()));
     }
 }

@@ -69,6 +69,6 @@ public class ImportTests
 
         Import(app, false);
 
-        Assert.Equal(string.Format(StringResources.ERROR_OPENING_TABLE, app.xx().so() + "SPOnderdruk.bff"), Assert.Single(app.Messages));
+        Assert.Equal(string.Format(StringResources.ERROR_OPENING_TABLE, app.Provider().BufferFolder() + "SPOnderdruk.bff"), Assert.Single(app.Messages));
     }
 }

@@ -10,7 +10,7 @@ using Xunit;
 
 public class SendTests
 {
-    private static readonly string ControlFile = AppPaths.ax.uq(Environment.GetFolderPath(Environment.SpecialFolder.CommonApplicationData)) + StringResources.CONTROLEBESTAND;
+    private static readonly string ControlFile = AppPaths.Current.ProgramFolder(Environment.GetFolderPath(Environment.SpecialFolder.CommonApplicationData)) + StringResources.CONTROLEBESTAND;
 
     private static string MessageFile(string method)
     {
@@ -45,7 +45,7 @@ public class SendTests
 
         Assert.Empty(app.Messages);
         Assert.Equal(files, runner.GetOutputs());
-        Assert.Equal(files, app.ya());
+        Assert.Equal(files, app.SentFiles());
     }
 
     [Fact]
@@ -59,7 +59,7 @@ public class SendTests
         ToolRunner runner = Run(app, MessageFile("Export"));
 
         Assert.Empty(runner.GetOutputs());
-        Assert.Empty(app.ya());
+        Assert.Empty(app.SentFiles());
     }
 
     private static LaunchModel ShowOutcome(string method, params string[] files)

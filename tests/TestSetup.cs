@@ -17,7 +17,7 @@ internal sealed class TestApp : AppSettings
     {
     }
 
-    public override void ow(string message)
+    public override void ShowError(string message)
     {
         Messages.Add(message);
     }

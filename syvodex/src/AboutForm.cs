@@ -85,7 +85,7 @@ internal sealed partial class AboutForm : Form
             }
             catch (Exception e)
             {
-                this.GetInfo().GetSettings().ow(String.Format(StringResources.ERROR_OPENING_ERROR_FILE, strCommand, Environment.NewLine + Environment.NewLine + e.Message));
+                this.GetInfo().GetSettings().ShowError(String.Format(StringResources.ERROR_OPENING_ERROR_FILE, strCommand, Environment.NewLine + Environment.NewLine + e.Message));
                 return;
             }
         }

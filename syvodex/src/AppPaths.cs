@@ -5,12 +5,12 @@ using System.IO;
 /// </summary>
 internal sealed class AppPaths
 {
-    public static readonly AppPaths ax = new AppPaths();
+    public static readonly AppPaths Current = new AppPaths();
 
     /// <summary>
     /// The program's own folder inside the given one, ending in a separator.
     /// </summary>
-    public string uq(string folder)
+    public string ProgramFolder(string folder)
     {
         return Path.Combine(folder, "syvodex") + Path.DirectorySeparatorChar;
     }

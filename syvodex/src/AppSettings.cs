@@ -21,7 +21,7 @@ internal class AppSettings
     /// <summary>
     /// Shows an error message.
     /// </summary>
-    public virtual void ow(string message)
+    public virtual void ShowError(string message)
     {
         MessageBox.Show(message, "Let op", MessageBoxButtons.OK, MessageBoxIcon.Error);
     }
@@ -29,7 +29,7 @@ internal class AppSettings
     /// <summary>
     /// The data file that the import table is saved to and edited in.
     /// </summary>
-    public string ox()
+    public string DataFile()
     {
         return FullPath("DataFile");
     }
@@ -37,7 +37,7 @@ internal class AppSettings
     /// <summary>
     /// The sending method; 2 is the one that sends.
     /// </summary>
-    public int xz()
+    public int Method()
     {
         return Convert.ToInt32(settings["Method"]);
     }
@@ -45,12 +45,12 @@ internal class AppSettings
     /// <summary>
     /// The moment the control-file check measures from: now.
     /// </summary>
-    public DateTime pb()
+    public DateTime CheckTime()
     {
         return DateTime.Now;
     }
 
-    public ProviderSettings xx()
+    public ProviderSettings Provider()
     {
         return new ProviderSettings(this);
     }
@@ -58,7 +58,7 @@ internal class AppSettings
     /// <summary>
     /// The files sent.
     /// </summary>
-    public List<string> ya()
+    public List<string> SentFiles()
     {
         return sentFiles;
     }
@@ -81,7 +81,7 @@ internal class AppSettings
 
         LaunchModel model = new LaunchModel();
         model.SetSettings(this);
-        model.SetFileNames(ya());
+        model.SetFileNames(SentFiles());
         model.ShowForm();
     }
 
@@ -105,7 +105,7 @@ internal class AppSettings
         /// <summary>
         /// The folder of the buffer tables, ending in a separator.
         /// </summary>
-        public string so()
+        public string BufferFolder()
         {
             return app.FullPath("BufferFolder").TrimEnd('/', '\\') + Path.DirectorySeparatorChar;
         }
@@ -113,22 +113,22 @@ internal class AppSettings
         /// <summary>
         /// The folder of the sending tool.
         /// </summary>
-        public string st()
+        public string ToolFolder()
         {
             return app.FullPath("ToolFolder");
         }
 
-        public string sw()
+        public string ToolArgument2()
         {
             return app.settings["ToolArgument2"];
         }
 
-        public string sx()
+        public string ToolArgument3()
         {
             return app.settings["ToolArgument3"];
         }
 
-        public string sq()
+        public string ToolArgument4()
         {
             return app.settings["ToolArgument4"];
         }

@@ -9,7 +9,7 @@ internal static class ColumnLookup
     /// <summary>
     /// The field's value.
     /// </summary>
-    public static object wj(BFTableClass table, string field)
+    public static object GetValue(BFTableClass table, string field)
     {
         return table.get_Value(field);
     }
@@ -17,18 +17,18 @@ internal static class ColumnLookup
     /// <summary>
     /// The current record's key of the index, as text; an index is the field of that name.
     /// </summary>
-    public static string ib(BFTableClass table, string indexName)
+    public static string GetKey(BFTableClass table, string indexName)
     {
         return GetString(table, indexName);
     }
 
     public static string GetString(BFTableClass table, string field)
     {
-        return Convert.ToString(wj(table, field));
+        return Convert.ToString(GetValue(table, field));
     }
 
     public static bool GetBool(BFTableClass table, string field)
     {
-        return Convert.ToBoolean(wj(table, field));
+        return Convert.ToBoolean(GetValue(table, field));
     }
 }

@@ -56,7 +56,7 @@ internal sealed class DataStore
 
         using (EditForm dlg = new EditForm())
         {
-            dlg.od(this);
+            dlg.SetStore(this);
 
             if (dlg.ShowDialog() == DialogResult.OK)
                 bReturn = true;
@@ -76,7 +76,7 @@ internal sealed class DataStore
         // already match the XML.
         this.GetDataTable().Clear();
 
-        this.GetDataTable().ReadXml(this.GetSettings().ox());
+        this.GetDataTable().ReadXml(this.GetSettings().DataFile());
 
         bReturn = true;
 
@@ -87,7 +87,7 @@ internal sealed class DataStore
     {
         bool bReturn = false;
 
-        this.GetDataTable().WriteXml(this.GetSettings().ox());
+        this.GetDataTable().WriteXml(this.GetSettings().DataFile());
 
         bReturn = true;
 

@@ -7,7 +7,7 @@ using System.Windows.Forms;
 internal sealed partial class EditForm : Form
 {
     /// <summary>
-    /// Set through od before the dialog is shown; the save button writes through it.
+    /// Set through SetStore before the dialog is shown; the save button writes through it.
     /// </summary>
     private DataStore store;
 
@@ -19,7 +19,7 @@ internal sealed partial class EditForm : Form
     /// <summary>
     /// Hands the form the store; the grid then shows the row whose EXPORTID is the store's row id.
     /// </summary>
-    public void od(DataStore store)
+    public void SetStore(DataStore store)
     {
         this.store = store;
         this.bsRow.DataSource = store.GetDataTable();

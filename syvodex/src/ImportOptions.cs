@@ -14,7 +14,7 @@ internal sealed class ImportOptions
         this.settings = settings;
     }
 
-    public ColumnType vt()
+    public ColumnType ColumnType()
     {
         return (ColumnType)Enum.Parse(typeof(ColumnType), settings["ImportColumnType"]);
     }
@@ -22,47 +22,47 @@ internal sealed class ImportOptions
     /// <summary>
     /// Whether the sheet's first row is a header.
     /// </summary>
-    public bool vu()
+    public bool HeaderRow()
     {
         return Convert.ToBoolean(settings["ImportHeaderRow"]);
     }
 
-    public SourceKind vv()
+    public SourceKind SourceKind()
     {
         return (SourceKind)Enum.Parse(typeof(SourceKind), settings["ImportSourceKind"]);
     }
 
-    public string hr()
+    public string ColumnExtern()
     {
         return settings["ImportColumnExtern"];
     }
 
-    public string hs()
+    public string ColumnDag1()
     {
         return settings["ImportColumnDag1"];
     }
 
-    public string ht()
+    public string ColumnDag2()
     {
         return settings["ImportColumnDag2"];
     }
 
-    public string hu()
+    public string ColumnDag3()
     {
         return settings["ImportColumnDag3"];
     }
 
-    public string hv()
+    public string ColumnOnderdruk()
     {
         return settings["ImportColumnOnderdruk"];
     }
 
-    public string hw()
+    public string ColumnNoodnr()
     {
         return settings["ImportColumnNoodnr"];
     }
 
-    public string hx()
+    public string ColumnAantal()
     {
         return settings["ImportColumnAantal"];
     }
@@ -70,37 +70,37 @@ internal sealed class ImportOptions
     /// <summary>
     /// The screen numbers, split on ';'.
     /// </summary>
-    public string hy()
+    public string Screens()
     {
         return settings["ImportScreens"];
     }
 
-    public bool vz()
+    public bool ReadDag1()
     {
         return Convert.ToBoolean(settings["ImportReadDag1"]);
     }
 
-    public bool wa()
+    public bool ReadDag2()
     {
         return Convert.ToBoolean(settings["ImportReadDag2"]);
     }
 
-    public bool wb()
+    public bool ReadDag3()
     {
         return Convert.ToBoolean(settings["ImportReadDag3"]);
     }
 
-    public bool wc()
+    public bool ReadOnderdruk()
     {
         return Convert.ToBoolean(settings["ImportReadOnderdruk"]);
     }
 
-    public bool wd()
+    public bool ReadNoodnr()
     {
         return Convert.ToBoolean(settings["ImportReadNoodnr"]);
     }
 
-    public bool we()
+    public bool ReadAantal()
     {
         return Convert.ToBoolean(settings["ImportReadAantal"]);
     }

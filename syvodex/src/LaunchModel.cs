@@ -112,7 +112,7 @@ internal sealed class LaunchModel
         }
 
         // Outside mode 2 this replaces whatever the file checks set, and always flags an error.
-        if (GetSettings().xz() != 2 )
+        if (GetSettings().Method() != 2 )
         {
             SetStatusMessage(StringResources.METHODE2_CORRECT);
             SetHasError(true);

@@ -78,7 +78,7 @@ internal sealed class SpreadsheetImporter
 
         // Only spreadsheet sources are read into the table here; for other kinds the table must
         // already hold rows.
-        if (GetOptions().vt() == ColumnType.XLS && !ControleerData())
+        if (GetOptions().ColumnType() == ColumnType.XLS && !ControleerData())
             return bReturn;
 
         if (!DataChecken())
@@ -113,7 +113,7 @@ internal sealed class SpreadsheetImporter
 
             // For T5 the external key is looked up as an int, for other kinds as text; a
             // non-numeric value is an error only for T5.
-            if (GetOptions().vv() == SourceKind.T5)
+            if (GetOptions().SourceKind() == SourceKind.T5)
             {
                 if (!int.TryParse(_r[StringResources.EXTERN].ToString(), out iTest))
                 {
@@ -164,20 +164,20 @@ internal sealed class SpreadsheetImporter
 
             // Needs both tblSchermen and tblOnderdruk still on their matched records, so the
             // screen seek must come first.
-            if (tblGerechten.MultiSeek2(ColumnLookup.wj(tblSchermen, "P5_100G"), ColumnLookup.wj(tblOnderdruk, "GerechtNr")) != 7)
+            if (tblGerechten.MultiSeek2(ColumnLookup.GetValue(tblSchermen, "P5_100G"), ColumnLookup.GetValue(tblOnderdruk, "GerechtNr")) != 7)
             {
                 _r.BeginEdit();
                 _r["MSK_Return"] = (int)RowStatus.FOUT;
                 _r["MSK_Error"] = string.Format(StringResources.GERECHTBESTAANIET_EXTROL,
                     _r[StringResources.EXTERN].ToString(),
-                    ColumnLookup.wj(tblSchermen, "P5_100G").ToString(),
-                    ColumnLookup.wj(tblOnderdruk, "GerechtNr").ToString());
+                    ColumnLookup.GetValue(tblSchermen, "P5_100G").ToString(),
+                    ColumnLookup.GetValue(tblOnderdruk, "GerechtNr").ToString());
 
                 _r.AcceptChanges();
                 continue;
             }
             _r.BeginEdit();
-            _r["OnderdrukNr"] = ColumnLookup.wj(tblOnderdruk, "GerechtNr");
+            _r["OnderdrukNr"] = ColumnLookup.GetValue(tblOnderdruk, "GerechtNr");
             _r[StringResources.GERECHTID] = tblSchermen.get_ValueAsGUIDStr("_sysID");
             _r["OnderdrukID"] = tblOnderdruk.get_ValueAsGUIDStr("_sysID");
             _r.AcceptChanges();
@@ -222,7 +222,7 @@ internal sealed class SpreadsheetImporter
 
             // Next returning 1 is taken as the end of the table, so a match on the last record
             // cannot be ambiguous.
-            if (tbl.Next() != 1 && Soeken.ToString() == ColumnLookup.ib(tbl, IndexName))
+            if (tbl.Next() != 1 && Soeken.ToString() == ColumnLookup.GetKey(tbl, IndexName))
             {
                 agReturn = LookupStatus.TWIJFEL;
             }
@@ -252,10 +252,10 @@ internal sealed class SpreadsheetImporter
         closeBufferTables();
 
         tblOnderdruk = new BFTableClass();
-        strFile = GetSettings().xx().so() + @"SPOnderdruk.bff";
+        strFile = GetSettings().Provider().BufferFolder() + @"SPOnderdruk.bff";
         if (tblOnderdruk.Open(strFile) != 0)
         {
-            GetSettings().ow(string.Format(StringResources.ERROR_OPENING_TABLE, strFile));
+            GetSettings().ShowError(string.Format(StringResources.ERROR_OPENING_TABLE, strFile));
             // Cleared so closeBufferTables does not try to close a table that never opened; after
             // an index failure the table stays set and is closed.
             tblOnderdruk = null;
@@ -263,35 +263,35 @@ internal sealed class SpreadsheetImporter
         }
         if (tblOnderdruk.SetIndex(Index() ) != 0)
         {
-            GetSettings().ow(string.Format(StringResources.ERROR_OPENING_INDEX, strFile));
+            GetSettings().ShowError(string.Format(StringResources.ERROR_OPENING_INDEX, strFile));
             return bReturn;
         }
 
         tblGerechten = new BFTableClass();
-        strFile = GetSettings().xx().so() + @"SPGerechten.bff";
+        strFile = GetSettings().Provider().BufferFolder() + @"SPGerechten.bff";
         if (tblGerechten.Open(strFile) != 0)
         {
-            GetSettings().ow(string.Format(StringResources.ERROR_OPENING_TABLE, strFile));
+            GetSettings().ShowError(string.Format(StringResources.ERROR_OPENING_TABLE, strFile));
             tblGerechten = null;
             return bReturn;
         }
         if (tblGerechten.SetIndex("GerechtonderdruktekstNr") != 0)
         {
-            GetSettings().ow(string.Format(StringResources.ERROR_OPENING_INDEX, strFile));
+            GetSettings().ShowError(string.Format(StringResources.ERROR_OPENING_INDEX, strFile));
             return bReturn;
         }
 
         tblSchermen = new BFTableClass();
-        strFile = GetSettings().xx().so() + @"SPSchermen.bff";
+        strFile = GetSettings().Provider().BufferFolder() + @"SPSchermen.bff";
         if (tblSchermen.Open(strFile) != 0)
         {
-            GetSettings().ow(string.Format(StringResources.ERROR_OPENING_TABLE, strFile));
+            GetSettings().ShowError(string.Format(StringResources.ERROR_OPENING_TABLE, strFile));
             tblSchermen = null;
             return bReturn;
         }
         if (tblSchermen.SetIndex("P5_100G") != 0)
         {
-            GetSettings().ow(string.Format(StringResources.ERROR_OPENING_INDEX, strFile));
+            GetSettings().ShowError(string.Format(StringResources.ERROR_OPENING_INDEX, strFile));
             return bReturn;
         }
 
@@ -309,7 +309,7 @@ internal sealed class SpreadsheetImporter
 
         if (!File.Exists(xlsFile))
         {
-            GetSettings().ow(string.Format(StringResources.ERROR_XLSFILENOTCHECKED, xlsFile));
+            GetSettings().ShowError(string.Format(StringResources.ERROR_XLSFILENOTCHECKED, xlsFile));
             return bReturn;
         }
 
@@ -321,12 +321,12 @@ internal sealed class SpreadsheetImporter
         }
         catch
         {
-            GetSettings().ow(string.Format(StringResources.ERROR_XLSFILENOTOPEN, xlsFile));
+            GetSettings().ShowError(string.Format(StringResources.ERROR_XLSFILENOTOPEN, xlsFile));
             return bReturn;
         }
 
         // With the header option on, sheet row 1 is skipped and data starts at row 2.
-        int iStartsAtRow = GetOptions().vu() ? 2 : 1;
+        int iStartsAtRow = GetOptions().HeaderRow() ? 2 : 1;
 
         for (int i = iStartsAtRow; i <= _xlsFile.RowCount; i++)
         {
@@ -340,35 +340,35 @@ internal sealed class SpreadsheetImporter
             // Keeps the sheet row number so an error can be traced back to its spreadsheet row.
             _Row[StringResources.MSK_ROWENDING] = i;
 
-            _Row[StringResources.EXTERN] = ValueConverter.ns(_xlsFile, i, Convert.ToInt32(GetOptions().hr()));
+            _Row[StringResources.EXTERN] = ValueConverter.GetValue(_xlsFile, i, Convert.ToInt32(GetOptions().ColumnExtern()));
 
-            if ( GetOptions().vz() )
-                _Row["1e Dag"] = ValueConverter.ns(_xlsFile, i, Convert.ToInt32(GetOptions().hs()));
+            if ( GetOptions().ReadDag1() )
+                _Row["1e Dag"] = ValueConverter.GetValue(_xlsFile, i, Convert.ToInt32(GetOptions().ColumnDag1()));
 
-            if (GetOptions().wa() )
-                _Row["2e Dag"] = ValueConverter.ns(_xlsFile, i, Convert.ToInt32(GetOptions().ht()));
+            if (GetOptions().ReadDag2() )
+                _Row["2e Dag"] = ValueConverter.GetValue(_xlsFile, i, Convert.ToInt32(GetOptions().ColumnDag2()));
 
-            if ( GetOptions().wb() )
-                _Row["3e Dag"] = ValueConverter.ns(_xlsFile, i, Convert.ToInt32(GetOptions().hu()));
+            if ( GetOptions().ReadDag3() )
+                _Row["3e Dag"] = ValueConverter.GetValue(_xlsFile, i, Convert.ToInt32(GetOptions().ColumnDag3()));
 
-            if ( GetOptions().wc() )
-                _Row["Onderdruk"] = ValueConverter.ns(_xlsFile, i, Convert.ToInt32(GetOptions().hv()));
+            if ( GetOptions().ReadOnderdruk() )
+                _Row["Onderdruk"] = ValueConverter.GetValue(_xlsFile, i, Convert.ToInt32(GetOptions().ColumnOnderdruk()));
 
-            if (GetOptions().wd())
-                _Row["Noodnr"] = ValueConverter.ns(_xlsFile, i, Convert.ToInt32(GetOptions().hw()));
+            if (GetOptions().ReadNoodnr())
+                _Row["Noodnr"] = ValueConverter.GetValue(_xlsFile, i, Convert.ToInt32(GetOptions().ColumnNoodnr()));
             
             decimal decChangeToNumber;
-            if ( GetOptions().we() )
+            if ( GetOptions().ReadAantal() )
             {
                 // A non-numeric quantity marks the row as an error and leaves Aantal empty; the
                 // row is still added.
-                if (!ValueConverter.ns(_xlsFile, i, Convert.ToInt32(GetOptions().hx()), out decChangeToNumber))
+                if (!ValueConverter.TryGetNumber(_xlsFile, i, Convert.ToInt32(GetOptions().ColumnAantal()), out decChangeToNumber))
                 {
                     status = RowStatus.FOUT;
                     strError = StringResources.NUMERIC_VALUE_INVALID;
                 }
                 else
-                    _Row["Aantal"] = ValueConverter.ns(_xlsFile, i, Convert.ToInt32(GetOptions().hx()));
+                    _Row["Aantal"] = ValueConverter.GetValue(_xlsFile, i, Convert.ToInt32(GetOptions().ColumnAantal()));
             }
 
             _Row["MSK_Return"] = (int)status;
@@ -398,7 +398,7 @@ internal sealed class SpreadsheetImporter
     {
         char[] _c = new char[1];
         _c[0] = ';';
-        string[] strarArray = GetOptions().hy().Split(_c);
+        string[] strarArray = GetOptions().Screens().Split(_c);
         int iNr = 1;
         foreach (string strOnderdrukteksten in strarArray)
         {
@@ -472,7 +472,7 @@ internal sealed class SpreadsheetImporter
         // An unlisted source kind yields an empty index name.
         string strReturn = string.Empty;
 
-        switch (GetOptions().vv())
+        switch (GetOptions().SourceKind())
         {
             case SourceKind.T4:
                 strReturn = "Index4"; 

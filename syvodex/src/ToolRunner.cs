@@ -65,9 +65,9 @@ internal sealed class ToolRunner
 
         // In mode 2, if the control file fails the freshness check with limit 20, the file list is
         // emptied so nothing runs and the call still returns true.
-        if ( this.GetSettings().xz() == 2 )
+        if ( this.GetSettings().Method() == 2 )
         {
-            if ( !FileFreshness.pd(this.GetSettings().pb(), AppPaths.ax.uq(Environment.GetFolderPath(Environment.SpecialFolder.CommonApplicationData)) + StringResources.CONTROLEBESTAND, 20))
+            if ( !FileFreshness.IsRecent(this.GetSettings().CheckTime(), AppPaths.Current.ProgramFolder(Environment.GetFolderPath(Environment.SpecialFolder.CommonApplicationData)) + StringResources.CONTROLEBESTAND, 20))
             {
                 this.GetFiles().Clear();
             }
@@ -92,11 +92,11 @@ internal sealed class ToolRunner
             // output lists.
             this.GetOutputs().Add(strExeFile);
 
-            this.GetSettings().ya().Add(strExeFile);
+            this.GetSettings().SentFiles().Add(strExeFile);
 
             _pstartinfo = new ProcessStartInfo();
-            _pstartinfo.FileName = GetSettings().xx().st() + @"\VerstuurProviderGereedschap.exe";
-            _pstartinfo.Arguments = string.Format(@"""{0}"" ""{1}"" ""{2}"" ""{3}"" ""{4}""", strExeFile, GetSettings().xx().sw(), GetSettings().xx().sx(), GetSettings().xx().sq(), str);
+            _pstartinfo.FileName = GetSettings().Provider().ToolFolder() + @"\VerstuurProviderGereedschap.exe";
+            _pstartinfo.Arguments = string.Format(@"""{0}"" ""{1}"" ""{2}"" ""{3}"" ""{4}""", strExeFile, GetSettings().Provider().ToolArgument2(), GetSettings().Provider().ToolArgument3(), GetSettings().Provider().ToolArgument4(), str);
             try
             {
                 using (_process = Process.Start(_pstartinfo))
@@ -109,7 +109,7 @@ internal sealed class ToolRunner
             }
             catch (Exception e)
             {
-                GetSettings().ow(string.Format(StringResources.ERROR_EXERUN, _pstartinfo.FileName, Environment.NewLine + Environment.NewLine + e.Message));
+                GetSettings().ShowError(string.Format(StringResources.ERROR_EXERUN, _pstartinfo.FileName, Environment.NewLine + Environment.NewLine + e.Message));
                 // The first launch failure stops the loop; the remaining files are not run.
                 return bReturn;
             }

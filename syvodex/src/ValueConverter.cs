@@ -10,7 +10,7 @@ internal static class ValueConverter
     /// <summary>
     /// The cell's value.
     /// </summary>
-    public static object ns(XlsFile xls, int row, int col)
+    public static object GetValue(XlsFile xls, int row, int col)
     {
         return xls.GetCellValue(row, col);
     }
@@ -18,8 +18,8 @@ internal static class ValueConverter
     /// <summary>
     /// True when the cell is a number, which is then given in value.
     /// </summary>
-    public static bool ns(XlsFile xls, int row, int col, out decimal value)
+    public static bool TryGetNumber(XlsFile xls, int row, int col, out decimal value)
     {
-        return decimal.TryParse(Convert.ToString(ns(xls, row, col), CultureInfo.InvariantCulture), NumberStyles.Float, CultureInfo.InvariantCulture, out value);
+        return decimal.TryParse(Convert.ToString(GetValue(xls, row, col), CultureInfo.InvariantCulture), NumberStyles.Float, CultureInfo.InvariantCulture, out value);
     }
 }
