@@ -68,16 +68,13 @@ internal sealed partial class AboutForm : Form
 
     private void OpenErrorFiles()
     {
-        string strCommand;
         ProcessStartInfo Info;
 
         // Stops at the first file that fails to open; later files in the list are not attempted.
         foreach (string strFile in this.GetInfo().GetFileNames())
         {
-            strCommand = strFile;
-
             Info = new ProcessStartInfo();
-            Info.FileName = strCommand;
+            Info.FileName = strFile;
 
             try
             {
@@ -85,7 +82,7 @@ internal sealed partial class AboutForm : Form
             }
             catch (Exception e)
             {
-                this.GetInfo().GetSettings().ShowError(String.Format(StringResources.ERROR_OPENING_ERROR_FILE, strCommand, Environment.NewLine + Environment.NewLine + e.Message));
+                this.GetInfo().GetSettings().ShowError(String.Format(StringResources.ERROR_OPENING_ERROR_FILE, strFile, Environment.NewLine + Environment.NewLine + e.Message));
                 return;
             }
         }
@@ -94,12 +91,12 @@ internal sealed partial class AboutForm : Form
     private void frmMsgDlg_KeyDown(object sender, KeyEventArgs e)
     {
         // Enter and Escape both close through the save button, giving the same Cancel result.
-        if (e.KeyValue == (char)Keys.Enter)
+        if (e.KeyCode == Keys.Enter)
         {
             this.btnSave.PerformClick();
         }
 
-        if (e.KeyValue == (char)Keys.Escape)
+        if (e.KeyCode == Keys.Escape)
         {
             this.btnSave.PerformClick();
         }

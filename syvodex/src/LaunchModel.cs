@@ -7,10 +7,10 @@ using System.Windows.Forms;
 internal sealed class LaunchModel
 {
     private AppSettings app;
-    private List<string> Errors;
-    private List<string> ErrorFiles;
-    private string strText;
-    private bool outputfile;
+    private List<string> paths;
+    private List<string> fileNames;
+    private string statusMessage;
+    private bool hasError;
 
     public AppSettings GetSettings()
     {
@@ -24,42 +24,42 @@ internal sealed class LaunchModel
 
     public List<string> GetPaths()
     {
-        return this.Errors;
+        return this.paths;
     }
 
     public void SetPaths(List<string> value)
     {
-        this.Errors = value;
+        this.paths = value;
     }
 
     public List<string> GetFileNames()
     {
-        return this.ErrorFiles;
+        return this.fileNames;
     }
 
     public void SetFileNames(List<string> value)
     {
-        this.ErrorFiles = value;
+        this.fileNames = value;
     }
 
     public string GetStatusMessage()
     {
-        return this.strText;
+        return this.statusMessage;
     }
 
     public void SetStatusMessage(string value)
     {
-        this.strText = value;
+        this.statusMessage = value;
     }
 
     public bool GetHasError()
     {
-        return this.outputfile;
+        return this.hasError;
     }
 
     public void SetHasError(bool value)
     {
-        this.outputfile = value;
+        this.hasError = value;
     }
 
     public bool ShowForm()
@@ -85,17 +85,14 @@ internal sealed class LaunchModel
     /// </summary>
     private bool CheckFiles()
     {
-        string strFile;
-
         SetStatusMessage(StringResources.SHOW_OUTPUT_AVAILABLE);
 
         SetHasError(false);
 
         // Stops at the first missing or incomplete file, so the message names only that one. With
         // an empty list the availability message stays.
-        foreach (string str in GetFileNames())
+        foreach (string strFile in GetFileNames())
         {
-            strFile = str;
             if (!File.Exists(strFile))
             {
                 SetStatusMessage(string.Format(StringResources.ERROR_FILE_NOTFOUND, strFile));

@@ -18,7 +18,7 @@ internal sealed class SpreadsheetImporter
     private string xlsFile;
     private AppSettings app;
     private DataTable dtbl;
-    private ImportOptions exportData;
+    private ImportOptions options;
 
     public AppSettings GetSettings()
     {
@@ -42,12 +42,12 @@ internal sealed class SpreadsheetImporter
 
     public ImportOptions GetOptions()
     {
-        return this.exportData;
+        return this.options;
     }
 
     public void SetOptions(ImportOptions value)
     {
-        this.exportData = value;
+        this.options = value;
     }
 
     public bool Import(string xlsFile)
@@ -396,9 +396,7 @@ internal sealed class SpreadsheetImporter
     /// </summary>
     private void FindMultipleComponents(DataRow _Row)
     {
-        char[] _c = new char[1];
-        _c[0] = ';';
-        string[] strarArray = GetOptions().Screens().Split(_c);
+        string[] strarArray = GetOptions().Screens().Split(';');
         int iNr = 1;
         foreach (string strOnderdrukteksten in strarArray)
         {

@@ -11,9 +11,9 @@ using syvodex;
 internal sealed class ToolRunner
 {
     private AppSettings app;
-    private List<string> ErrorFiles;
-    private List<string> ReportFiles;
-    private SendProgressForm splash;
+    private List<string> files;
+    private List<string> outputs;
+    private SendProgressForm progress;
 
 
     public AppSettings GetSettings()
@@ -28,32 +28,32 @@ internal sealed class ToolRunner
 
     public List<string> GetFiles()
     {
-        return this.ErrorFiles;
+        return this.files;
     }
 
     public void SetFiles(List<string> value)
     {
-        this.ErrorFiles = value;
+        this.files = value;
     }
 
     public List<string> GetOutputs()
     {
-        return this.ReportFiles;
+        return this.outputs;
     }
 
     public void SetOutputs(List<string> value)
     {
-        this.ReportFiles = value;
+        this.outputs = value;
     }
 
     public SendProgressForm GetProgress()
     {
-        return this.splash;
+        return this.progress;
     }
 
     public void SetProgress(SendProgressForm value)
     {
-        this.splash = value;
+        this.progress = value;
     }
 
     /// <summary>
@@ -73,8 +73,6 @@ internal sealed class ToolRunner
             }
         }
 
-        string strExeFile;
-
         int iTeller = 1;
 
         Process _process;
@@ -86,17 +84,15 @@ internal sealed class ToolRunner
 
             Application.DoEvents();
 
-            strExeFile = string.Format(@"{0}", str);
-
             // Recorded before the tool starts, so a file whose run failed still appears in both
             // output lists.
-            this.GetOutputs().Add(strExeFile);
+            this.GetOutputs().Add(str);
 
-            this.GetSettings().SentFiles().Add(strExeFile);
+            this.GetSettings().SentFiles().Add(str);
 
             _pstartinfo = new ProcessStartInfo();
             _pstartinfo.FileName = GetSettings().Provider().ToolFolder() + @"\VerstuurProviderGereedschap.exe";
-            _pstartinfo.Arguments = string.Format(@"""{0}"" ""{1}"" ""{2}"" ""{3}"" ""{4}""", strExeFile, GetSettings().Provider().ToolArgument2(), GetSettings().Provider().ToolArgument3(), GetSettings().Provider().ToolArgument4(), str);
+            _pstartinfo.Arguments = string.Format(@"""{0}"" ""{1}"" ""{2}"" ""{3}"" ""{4}""", str, GetSettings().Provider().ToolArgument2(), GetSettings().Provider().ToolArgument3(), GetSettings().Provider().ToolArgument4(), str);
             try
             {
                 using (_process = Process.Start(_pstartinfo))
