@@ -43,7 +43,7 @@ internal sealed partial class EditForm : Form
 
     private void frmEdit_KeyDown(object sender, KeyEventArgs e)
     {
-        if (e.KeyValue == (char)Keys.Escape)
+        if (e.KeyCode == Keys.Escape)
         {
             this.btnCancel.PerformClick();
         }

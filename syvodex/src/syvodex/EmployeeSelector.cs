@@ -116,14 +116,14 @@ namespace syvodex
 
         private void zVSelectorMeses_KeyDown(object sender, System.Windows.Forms.KeyEventArgs e)
         {
-            // Key value 13 is Enter and 27 is Escape. KeyPreview lets the form see these keys
-            // before the grid does. PerformClick does nothing while the button is disabled.
-            if (e.KeyValue == 13)
+            // KeyPreview lets the form see these keys before the grid does. PerformClick does
+            // nothing while the button is disabled.
+            if (e.KeyCode == System.Windows.Forms.Keys.Enter)
             {
                 _tbtnOK.PerformClick();
             }
 
-            if (e.KeyValue == 27)
+            if (e.KeyCode == System.Windows.Forms.Keys.Escape)
             {
                 _tbtnCancel.PerformClick();
             }

@@ -35,10 +35,9 @@ sealed partial class EscapeTextBox : ToolStripTextBox
 
     protected override bool ProcessDialogKey(Keys keyData)
     {
-        Keys pressedKey = keyData;
         // Returning true consumes Escape, so the owning form or ToolStrip never gets it, for
         // example as a cancel key.
-        if ( pressedKey == Keys.Escape) { OnEscape(); return true; }
+        if (keyData == Keys.Escape) { OnEscape(); return true; }
         // Every other key keeps the default dialog-key handling.
         return base.ProcessDialogKey(keyData);
     }
