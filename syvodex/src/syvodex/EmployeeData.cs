@@ -62,9 +62,9 @@ namespace syvodex
 
         #region Metodos Publicos
 
-        public EmployeeData(string pPathMdb, string pIdentificacion, decimal pSalario)
+        public EmployeeData(string pRutaDatos, string pIdentificacion, decimal pSalario)
         {
-            _rutaDatos = pPathMdb;
+            _rutaDatos = pRutaDatos;
             _identificacion = pIdentificacion;
             _salario = pSalario;
         }
@@ -234,55 +234,55 @@ namespace syvodex
 
         /// <summary>
         /// Sets every mark to one state. Checked/true is used for an empty table and
-        /// Unchecked/false before a search. The plain bool flags take pN directly.
+        /// Unchecked/false before a search. The plain bool flags take pMarcado directly.
         /// </summary>
-        private void EstablecerMarcas(bool pN)
+        private void EstablecerMarcas(bool pMarcado)
         {
-            CheckMark zCantidadChecks;
+            CheckMark zMarca;
 
-            if (pN)
+            if (pMarcado)
             {
-                zCantidadChecks = CheckMark.Checked;
+                zMarca = CheckMark.Checked;
             }
             else
             {
-                zCantidadChecks = CheckMark.Unchecked;
+                zMarca = CheckMark.Unchecked;
             }
 
-            Inssp = zCantidadChecks;
-            Embar = zCantidadChecks;
-            Coleg = zCantidadChecks;
-            Enfer = pN;
-            Conyu = pN;
-            Apago = zCantidadChecks;
-            Ccss = zCantidadChecks;
-            Condi = pN;
-            Arlun = zCantidadChecks;
-            InvAg = zCantidadChecks;
-            InvAj = zCantidadChecks;
-            InvAv = zCantidadChecks;
-            InvOg = zCantidadChecks;
-            InvOj = zCantidadChecks;
-            InvOv = zCantidadChecks;
-            InvPg = zCantidadChecks;
-            InvPj = zCantidadChecks;
-            InvPv = zCantidadChecks;
-            AveVi = zCantidadChecks;
-            AvePe = zCantidadChecks;
-            Inva = zCantidadChecks;
-            Tia5g = zCantidadChecks;
-            Tia5j = zCantidadChecks;
-            Tia5p = zCantidadChecks;
-            TiauG = zCantidadChecks;
-            TiauJ = zCantidadChecks;
-            TiauP = zCantidadChecks;
-            TiauV = zCantidadChecks;
-            Ti15g = zCantidadChecks;
-            PenPg = zCantidadChecks;
-            PenPj = zCantidadChecks;
-            PenPv = zCantidadChecks;
-            PenOv = zCantidadChecks;
-            Dobla = zCantidadChecks;
+            Inssp = zMarca;
+            Embar = zMarca;
+            Coleg = zMarca;
+            Enfer = pMarcado;
+            Conyu = pMarcado;
+            Apago = zMarca;
+            Ccss = zMarca;
+            Condi = pMarcado;
+            Arlun = zMarca;
+            InvAg = zMarca;
+            InvAj = zMarca;
+            InvAv = zMarca;
+            InvOg = zMarca;
+            InvOj = zMarca;
+            InvOv = zMarca;
+            InvPg = zMarca;
+            InvPj = zMarca;
+            InvPv = zMarca;
+            AveVi = zMarca;
+            AvePe = zMarca;
+            Inva = zMarca;
+            Tia5g = zMarca;
+            Tia5j = zMarca;
+            Tia5p = zMarca;
+            TiauG = zMarca;
+            TiauJ = zMarca;
+            TiauP = zMarca;
+            TiauV = zMarca;
+            Ti15g = zMarca;
+            PenPg = zMarca;
+            PenPj = zMarca;
+            PenPv = zMarca;
+            PenOv = zMarca;
+            Dobla = zMarca;
         }
 
 
@@ -313,15 +313,15 @@ namespace syvodex
         /// Maps "1" to Checked and "2" to Partial. Every other value, including null or empty,
         /// becomes Unchecked.
         /// </summary>
-        private CheckMark ConvertirMarca(string pIni)
+        private CheckMark ConvertirMarca(string pValor)
         {
             CheckMark zResultado = CheckMark.Unchecked;
 
-            if (pIni == "1")
+            if (pValor == "1")
             {
                 zResultado = CheckMark.Checked;
             }
-            else if (pIni == "2")
+            else if (pValor == "2")
             {
                 zResultado = CheckMark.Partial;
             }
