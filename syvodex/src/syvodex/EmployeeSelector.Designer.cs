@@ -82,8 +82,8 @@ namespace syvodex
             Name = "ZVSelectorMeses";
             StartPosition = System.Windows.Forms.FormStartPosition.CenterScreen;
             Text = "Selección del empleado";
-            Load += new System.EventHandler(zVSelectorMeses_Load);
-            KeyDown += new System.Windows.Forms.KeyEventHandler(zVSelectorMeses_KeyDown);
+            Load += new System.EventHandler(zEmployeeSelector_Load);
+            KeyDown += new System.Windows.Forms.KeyEventHandler(zEmployeeSelector_KeyDown);
             _ToolStrip.ResumeLayout(false);
             _ToolStrip.PerformLayout();
             ResumeLayout(false);

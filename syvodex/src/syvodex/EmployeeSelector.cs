@@ -30,7 +30,7 @@ namespace syvodex
 
         #region Metodos y Funciones pribadas
 
-        private void zVSelectorMeses_Load(object sender, EventArgs e)
+        private void zEmployeeSelector_Load(object sender, EventArgs e)
         {
             zInicializarPantalla();
         }
@@ -104,17 +104,17 @@ namespace syvodex
 
         private void ztbtnCancel_Click(object sender, EventArgs e)
         {
-            zVSelectorMeses_btnCancelar();
+            zEmployeeSelector_btnCancelar();
         }
 
 
-        private void zVSelectorMeses_btnCancelar()
+        private void zEmployeeSelector_btnCancelar()
         {
             DialogResult = System.Windows.Forms.DialogResult.Cancel;
         }
 
 
-        private void zVSelectorMeses_KeyDown(object sender, System.Windows.Forms.KeyEventArgs e)
+        private void zEmployeeSelector_KeyDown(object sender, System.Windows.Forms.KeyEventArgs e)
         {
             // KeyPreview lets the form see these keys before the grid does. PerformClick does
             // nothing while the button is disabled.
