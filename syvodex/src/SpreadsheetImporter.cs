@@ -398,12 +398,12 @@ internal sealed class SpreadsheetImporter
     {
         string[] strarArray = GetOptions().Screens().Split(';');
         int iNr = 1;
-        foreach (string strOnderdrukteksten in strarArray)
+        foreach (string strSchermNr in strarArray)
         {
             if (iNr == 1)
             {
                 _Row.BeginEdit();
-                _Row["SchermNr"] = Convert.ToInt32(strOnderdrukteksten);
+                _Row["SchermNr"] = Convert.ToInt32(strSchermNr);
                 _Row.AcceptChanges();
             }
             else
@@ -414,7 +414,7 @@ internal sealed class SpreadsheetImporter
                     _NewRow[i] = _Row[i];
 
                 _NewRow[StringResources.EXPORTID] = Guid.NewGuid();
-                _NewRow["SchermNr"] = Convert.ToInt32(strOnderdrukteksten);
+                _NewRow["SchermNr"] = Convert.ToInt32(strSchermNr);
 
                 _Row.Table.Rows.Add(_NewRow);
             }
